@@ -1,0 +1,200 @@
+namespace GarreZo.Readers
+{
+    partial class EVTARA200Form
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.a1 = new System.Windows.Forms.Label();
+            this.a2 = new System.Windows.Forms.Label();
+            this.n2 = new System.Windows.Forms.Label();
+            this.n1 = new System.Windows.Forms.Label();
+            this.lblADC2 = new System.Windows.Forms.Label();
+            this.lblADC1 = new System.Windows.Forms.Label();
+            this.wl1 = new System.Windows.Forms.Label();
+            this.wl2 = new System.Windows.Forms.Label();
+            this.wl3 = new System.Windows.Forms.Label();
+            this.n3 = new System.Windows.Forms.Label();
+            this.button1 = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // a1
+            // 
+            this.a1.Font = new System.Drawing.Font("Courier", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.a1.Location = new System.Drawing.Point(84, 22);
+            this.a1.Name = "a1";
+            this.a1.Size = new System.Drawing.Size(88, 23);
+            this.a1.TabIndex = 0;
+            this.a1.Text = "-0.001";
+            this.a1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // a2
+            // 
+            this.a2.Font = new System.Drawing.Font("Courier", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.a2.Location = new System.Drawing.Point(84, 54);
+            this.a2.Name = "a2";
+            this.a2.Size = new System.Drawing.Size(88, 23);
+            this.a2.TabIndex = 1;
+            this.a2.Text = "-0.002";
+            this.a2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // n2
+            // 
+            this.n2.Font = new System.Drawing.Font("Courier", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.n2.Location = new System.Drawing.Point(205, 54);
+            this.n2.Name = "n2";
+            this.n2.Size = new System.Drawing.Size(65, 13);
+            this.n2.TabIndex = 5;
+            this.n2.Text = "label1";
+            this.n2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // n1
+            // 
+            this.n1.Font = new System.Drawing.Font("Courier", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.n1.Location = new System.Drawing.Point(205, 22);
+            this.n1.Name = "n1";
+            this.n1.Size = new System.Drawing.Size(65, 13);
+            this.n1.TabIndex = 4;
+            this.n1.Text = "label1";
+            this.n1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblADC2
+            // 
+            this.lblADC2.AutoSize = true;
+            this.lblADC2.Location = new System.Drawing.Point(205, 145);
+            this.lblADC2.Name = "lblADC2";
+            this.lblADC2.Size = new System.Drawing.Size(35, 13);
+            this.lblADC2.TabIndex = 3;
+            this.lblADC2.Text = "label1";
+            // 
+            // lblADC1
+            // 
+            this.lblADC1.AutoSize = true;
+            this.lblADC1.Location = new System.Drawing.Point(205, 127);
+            this.lblADC1.Name = "lblADC1";
+            this.lblADC1.Size = new System.Drawing.Size(35, 13);
+            this.lblADC1.TabIndex = 2;
+            this.lblADC1.Text = "label1";
+            // 
+            // wl1
+            // 
+            this.wl1.AutoSize = true;
+            this.wl1.Location = new System.Drawing.Point(13, 22);
+            this.wl1.Name = "wl1";
+            this.wl1.Size = new System.Drawing.Size(21, 13);
+            this.wl1.TabIndex = 7;
+            this.wl1.Text = "nm";
+            // 
+            // wl2
+            // 
+            this.wl2.AutoSize = true;
+            this.wl2.Location = new System.Drawing.Point(13, 54);
+            this.wl2.Name = "wl2";
+            this.wl2.Size = new System.Drawing.Size(21, 13);
+            this.wl2.TabIndex = 8;
+            this.wl2.Text = "nm";
+            // 
+            // wl3
+            // 
+            this.wl3.AutoSize = true;
+            this.wl3.Location = new System.Drawing.Point(13, 87);
+            this.wl3.Name = "wl3";
+            this.wl3.Size = new System.Drawing.Size(21, 13);
+            this.wl3.TabIndex = 9;
+            this.wl3.Text = "nm";
+            // 
+            // n3
+            // 
+            this.n3.Font = new System.Drawing.Font("Courier", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.n3.Location = new System.Drawing.Point(205, 87);
+            this.n3.Name = "n3";
+            this.n3.Size = new System.Drawing.Size(65, 13);
+            this.n3.TabIndex = 10;
+            this.n3.Text = "label1";
+            this.n3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // button1
+            // 
+            this.button1.Location = new System.Drawing.Point(88, 116);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(75, 23);
+            this.button1.TabIndex = 11;
+            this.button1.Text = "Blink LED";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // button2
+            // 
+            this.button2.Location = new System.Drawing.Point(88, 161);
+            this.button2.Name = "button2";
+            this.button2.Size = new System.Drawing.Size(75, 23);
+            this.button2.TabIndex = 12;
+            this.button2.Text = "Beep";
+            this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
+            // 
+            // EVTARA200Form
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 196);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.n3);
+            this.Controls.Add(this.wl3);
+            this.Controls.Add(this.wl2);
+            this.Controls.Add(this.wl1);
+            this.Controls.Add(this.n2);
+            this.Controls.Add(this.n1);
+            this.Controls.Add(this.lblADC2);
+            this.Controls.Add(this.lblADC1);
+            this.Controls.Add(this.a2);
+            this.Controls.Add(this.a1);
+            this.Name = "EVTARA200Form";
+            this.Text = "EVTARA200";
+            this.Load += new System.EventHandler(this.EVTARA200Form_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label a1;
+        private System.Windows.Forms.Label a2;
+        private System.Windows.Forms.Label n2;
+        private System.Windows.Forms.Label n1;
+        private System.Windows.Forms.Label lblADC2;
+        private System.Windows.Forms.Label lblADC1;
+        private System.Windows.Forms.Label wl1;
+        private System.Windows.Forms.Label wl2;
+        private System.Windows.Forms.Label wl3;
+        private System.Windows.Forms.Label n3;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button2;
+    }
+}
