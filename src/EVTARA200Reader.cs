@@ -27,6 +27,13 @@ namespace GarreZo.Readers
 
         readonly int measurementUpdateFrequency = Properties.Settings.Default.MilisecondsBetweenMeasurements;
 
+        IAdcCard card;
+        Thread t;
+
+        // Signal levels taken by zero for each of the three sources.
+        double vZero1;
+        double vZero2;
+        double vZero3;
 
         #endregion
 
@@ -116,6 +123,48 @@ namespace GarreZo.Readers
 
             // point slope formula
             return ((N - nLookup[i - 1]) * (aLookup[i] - aLookup[i - 1])) / (nLookup[i] - nLookup[i - 1]) + aLookup[i - 1];
+        }
+
+        /// <summary>
+        /// Drives the WL1 line to the given level: true is high, false is low.
+        /// </summary>
+        void setAWL1Bit(bool state)
+        {
+            if (state)
+            {
+                card.clearBit(WL1Bit);
+            }
+            else
+            {
+                card.setBit(WL1Bit);
+            }
+        }
+
+        /// <summary>
+        /// Drives the WL3 line to the given level: true is high, false is low.
+        /// </summary>
+        void setWL3Bit(bool state)
+        {
+            if (state)
+            {
+                card.clearBit(WL3Bit);
+            }
+            else
+            {
+                card.setBit(WL3Bit);
+            }
+        }
+
+        double getVSignal()
+        {
+            int SAMPLE_COUNT = 1000;
+            long sum = 0;
+
+            for (var i = 0; i < SAMPLE_COUNT; i++)
+            {
+                sum += card.getAnalog(0);
+            }
+            return (double)sum / SAMPLE_COUNT;
         }
 
         void workerThread()
