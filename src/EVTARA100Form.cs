@@ -13,8 +13,8 @@ namespace GarreZo.Readers
         {
             InitializeComponent();
             my100 = evtara100;
-            // The handler runs on the reader's worker thread, which starts in the reader
-            // constructor, so events may arrive before Load runs.
+            // The handler runs on the reader's worker thread, which starts in the reader's run(),
+            // so events may arrive before Load runs.
             my100.PropertyChanged += (sender, e) => UpdateUI();
         }
 

@@ -48,7 +48,6 @@ namespace GarreZo.Readers
             // reference.
             this.zero();
             t = new Thread(workerThread);
-            t.Start();
         }
 
         ~EVTARA100Reader()
@@ -58,7 +57,6 @@ namespace GarreZo.Readers
 
         public void run()
         {
-            // The constructor already started this thread; a second Start throws.
             t.Start();
         }
 
