@@ -49,7 +49,7 @@ namespace GarreZo.Readers
 
         private void zeroToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Only sets the flag; this form's labels show no zeroing having happened.
+            // Only sets the flag; the worker zeroes before its next round of readings.
             my200.pleaseZero = true;
         }
 

@@ -50,8 +50,8 @@ namespace GarreZo.Readers
                 {
                     setAWL1Bit(false);
                     Thread.Sleep(measurementUpdateFrequency);
-                    // Adds the current property value, so each average includes the previous
-                    // average.
+                    N1 = getAbsorbance(WL1Bit, vZero1);
+                    A1 = getAFromN(N1);
                     n[0] = n[0] + N1;
                     a[0] = a[0] + A1;
                 }
@@ -60,6 +60,8 @@ namespace GarreZo.Readers
                 {
                     setAWL1Bit(true);
                     Thread.Sleep(measurementUpdateFrequency);
+                    N2 = getAbsorbance(WL2Bit, vZero2);
+                    A2 = getAFromN(N2);
                     n[1] = n[1] + N2;
                     a[1] = a[1] + A2;
                 }
@@ -70,6 +72,8 @@ namespace GarreZo.Readers
                     // it.
                     setWL3Bit(false);
                     Thread.Sleep(measurementUpdateFrequency);
+                    N3 = getAbsorbance(WL3Bit, vZero3);
+                    A3 = getAFromN(N3);
                     n[2] = n[2] + N3;
                     a[2] = a[2] + A3;
                 }
@@ -171,6 +175,11 @@ namespace GarreZo.Readers
         {
             while (true)
             {
+                if (pleaseZero)
+                {
+                    zero();
+                    pleaseZero = false;
+                }
                 updateAllReadings();
                 // Lets other threads run between full rounds of readings.
                 Thread.Yield();
