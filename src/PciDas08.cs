@@ -35,9 +35,9 @@ namespace GarreZo.Readers
                     }
                 }
             }
-            // If no board matched, pBoard is left pointing at board 99.
+            // No board matched, so the program ends here rather than run on board 99.
             MessageBox.Show("PCI-DAS08 card not found.  Please make sure the board is installed and then run InstaCal so the driver registers the board. Close InstaCal before running this program again.", "Check Board");
-            Application.Exit();
+            Environment.Exit(1);
 
         }
 
