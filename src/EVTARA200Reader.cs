@@ -117,10 +117,9 @@ namespace GarreZo.Readers
 
         double getAFromN(double N)
         {
-            int i = 0;
-            // N at or below nLookup[0] leaves i at 0 and indexes [-1]; N above the last entry runs
-            // off the end.
-            while (N > nLookup[i])
+            int i = 1;
+            // N outside the table is extrapolated from its first or last segment.
+            while (i < nLookup.Length - 1 && N > nLookup[i])
             {
                 i++;
             }
@@ -230,8 +229,11 @@ namespace GarreZo.Readers
 
         ~EVTARA200Reader()
         {
-            // t is null until run is called, so finalizing an unrun reader throws here.
-            t.Abort();
+            // t is null until run is called.
+            if (t != null)
+            {
+                t.Abort();
+            }
         }
 
         public void run()

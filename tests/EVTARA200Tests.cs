@@ -11,11 +11,12 @@ namespace GarreZo.Readers.Tests
         static readonly char[] Eeprom = "RA-2000042600660880".ToCharArray();
 
         /// <summary>
-        /// Starts a reader zeroed at ain0 2048 and collects N1, N2, N3 and A1 of each round.
+        /// Starts a reader zeroed at ain0 2048, or at the given board's, and collects N1, N2, N3 and A1
+        /// of each round.
         /// </summary>
-        static EVTARA200Reader Start(List<double[]> rounds)
+        static EVTARA200Reader Start(List<double[]> rounds, string board = Board200)
         {
-            var reader = new EVTARA200Reader(Board.Card(Board200), Eeprom);
+            var reader = new EVTARA200Reader(Board.Card(board), Eeprom);
             reader.PropertyChanged += (sender, e) =>
             {
                 if (e.PropertyName == "N3")
@@ -53,6 +54,30 @@ namespace GarreZo.Readers.Tests
                 double[] next = Round(rounds, changedDuring + 1);
                 Assert.Equal(Math.Log(0.25), next[0], 9);
                 Assert.Equal(Math.Log(0.25), next[2], 9);
+            }
+            finally
+            {
+                reader.stop();
+            }
+        }
+
+        [Fact]
+        public void AbsorbanceBeyondTheTableIsExtrapolated()
+        {
+            var rounds = new List<double[]>();
+            var reader = Start(rounds, Board200.Replace("2048", "100"));
+            try
+            {
+                Board.Write(Board200);
+                // N = ln(20.48) lies above the last N, 2.303, where A is -1.
+                Assert.Equal(-Math.Log(20.48) / 2.303, Round(rounds, 0)[3], 9);
+
+                Board.Write(Board200.Replace("2048", "0"));
+                int changedDuring;
+                lock (rounds) changedDuring = rounds.Count;
+                double[] dark = Round(rounds, changedDuring + 1);
+                Assert.Equal(double.NegativeInfinity, dark[0]);
+                Assert.Equal(double.PositiveInfinity, dark[3]);
             }
             finally
             {
