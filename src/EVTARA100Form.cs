@@ -14,7 +14,7 @@ namespace GarreZo.Readers
             InitializeComponent();
             my100 = evtara100;
             // The handler runs on the reader's worker thread, which starts in the reader's run(),
-            // so events may arrive before Load runs.
+            // so events may arrive before the window exists; UpdateUI skips those.
             my100.PropertyChanged += (sender, e) => UpdateUI();
         }
 
@@ -46,7 +46,7 @@ namespace GarreZo.Readers
                 // Invoke blocks the worker thread until the UI thread has drawn the new value.
                 this.Invoke(new updateFormCallback(UpdateUI));
             }
-            else
+            else if (this.IsHandleCreated) // InvokeRequired is false on every thread until the window exists
             {
                 ADC.Text = my100.Absorbance.ToString("0.000");
                 ButtonStatus.Text = my100.ButtonPushed() ? "Button Pushed" : "Button Not pushed";
@@ -68,7 +68,7 @@ namespace GarreZo.Readers
                 // Runs on the UI thread and sleeps up to half a second while the reader settles
                 // and re-zeroes.
                 my100.SetWavelength1();
-                lblWl.Text = my100.WL1;
+                lblWl.Text = string.Format("{0} nm", my100.WL1);
             }
         }
 
@@ -77,7 +77,7 @@ namespace GarreZo.Readers
             if (rbWl2.Checked)
             {
                 my100.SetWavelength2();
-                lblWl.Text = my100.WL2;
+                lblWl.Text = string.Format("{0} nm", my100.WL2);
             }
         }
 

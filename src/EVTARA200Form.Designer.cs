@@ -17,6 +17,10 @@ namespace GarreZo.Readers
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                my200.PropertyChanged -= my200_PropertyChanged;
+            }
             base.Dispose(disposing);
         }
 

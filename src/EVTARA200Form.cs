@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace GarreZo.Readers
@@ -13,8 +14,13 @@ namespace GarreZo.Readers
             InitializeComponent();
             my200 = evtara200;
             // Raised from the reader's worker thread, so UpdateUI has to marshal itself onto the
-            // UI thread.
-            my200.PropertyChanged += (sender, e) => UpdateUI();
+            // UI thread. Dispose removes the handler, as the reader outlives this form.
+            my200.PropertyChanged += my200_PropertyChanged;
+        }
+
+        private void my200_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            UpdateUI();
         }
 
         private void EVTARA200Form_Load(object sender, EventArgs e)
@@ -34,7 +40,7 @@ namespace GarreZo.Readers
                 // the display.
                 this.Invoke(new updateFormCallback(UpdateUI));
             }
-            else
+            else if (this.IsHandleCreated) // InvokeRequired is false on every thread until the window exists
             {
                 // A3 is computed by the reader but has no label on this form.
                 a1.Text = my200.A1.ToString("0.000");

@@ -51,8 +51,11 @@ namespace GarreZo.Readers.Tests
             reader.PropertyChanged += (sender, e) => Interlocked.Increment(ref updates);
             reader.run();
             var form = new EVTARA100Form(reader);
-            form.Show();
             Board.WaitFor(() => updates > 1);
+            // Before the window exists the worker's values must not reach the labels.
+            Assert.Equal("+0.000", form.Controls["ADC"].Text);
+            form.Show();
+            Board.WaitFor(() => form.Controls["ADC"].Text == "0.000");
 
             Assert.Contains("SN: 0017", form.Controls["ReaderInfo"].Text);
             Assert.Contains("Gain: 2", form.Controls["ReaderInfo"].Text);

@@ -110,8 +110,8 @@ namespace GarreZo.Readers.Tests
         [Fact]
         public void FormShowsReadingsZeroesAndExits()
         {
-            var reader = new EVTARA200Reader(Board.Card(Board200), Eeprom);
-            reader.run();
+            var rounds = new List<double[]>();
+            var reader = Start(rounds);
             try
             {
                 Board.Write(Board200.Replace("2048", "1024"));
@@ -134,6 +134,11 @@ namespace GarreZo.Readers.Tests
                 Application.Run(form);
                 timer.Stop();
                 Assert.False(exitFailed);
+
+                // The reader outlives its form and goes on with its rounds.
+                int exitedDuring;
+                lock (rounds) exitedDuring = rounds.Count;
+                Round(rounds, exitedDuring + 1);
             }
             finally
             {
