@@ -46,7 +46,7 @@ namespace GarreZo.Readers
                 // Invoke blocks the worker thread until the UI thread has drawn the new value.
                 this.Invoke(new updateFormCallback(UpdateUI));
             }
-            else if (this.IsHandleCreated) // InvokeRequired is false on every thread until the window exists
+            else if (this.IsHandleCreated) // before Show, InvokeRequired is false on any thread
             {
                 ADC.Text = my100.Absorbance.ToString("0.000");
                 ButtonStatus.Text = my100.ButtonPushed() ? "Button Pushed" : "Button Not pushed";

@@ -40,7 +40,7 @@ namespace GarreZo.Readers
                 // the display.
                 this.Invoke(new updateFormCallback(UpdateUI));
             }
-            else if (this.IsHandleCreated) // InvokeRequired is false on every thread until the window exists
+            else if (this.IsHandleCreated) // before Show, InvokeRequired is false on any thread
             {
                 // A3 is computed by the reader but has no label on this form.
                 a1.Text = my200.A1.ToString("0.000");

@@ -11,8 +11,8 @@ namespace GarreZo.Readers.Tests
         static readonly char[] Eeprom = "RA-2000042600660880".ToCharArray();
 
         /// <summary>
-        /// Starts a reader zeroed at ain0 2048, or at the given board's, and collects N1, N2, N3 and A1
-        /// of each round.
+        /// Starts a reader zeroed at ain0 2048, or at the given board's, and collects N1, N2, N3
+        /// and A1 of each round.
         /// </summary>
         static EVTARA200Reader Start(List<double[]> rounds, string board = Board200)
         {

@@ -28,7 +28,8 @@ namespace GarreZo.Readers.Tests
             using (Process program = Process.Start(start))
             {
                 // Answers the "Check Board" message as a user would.
-                var answer = new ProcessStartInfo("timeout", "10 xdotool search --sync --name \"Check Board\" key --window %1 Return") { UseShellExecute = false };
+                var answer = new ProcessStartInfo("timeout",
+                    "10 xdotool search --sync --name \"Check Board\" key --window %1 Return") { UseShellExecute = false };
                 Process.Start(answer).WaitForExit();
                 // No reader may drive the card's lines once the card is known to be missing.
                 Assert.Equal("", program.StandardOutput.ReadToEnd());
