@@ -50,7 +50,7 @@ namespace GarreZo.Readers
             {
                 ADC.Text = my100.Absorbance.ToString("0.000");
                 ButtonStatus.Text = my100.ButtonPushed() ? "Button Pushed" : "Button Not pushed";
-                DosimeterStatus.Text = my100.DosimterPresent() ? "Dosimeter present" : "Dosimeter not present";
+                DosimeterStatus.Text = my100.DosimeterPresent() ? "Dosimeter present" : "Dosimeter not present";
             }
         }
 

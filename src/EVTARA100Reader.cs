@@ -149,7 +149,7 @@ namespace GarreZo.Readers
             return !(card.getBit(ButtonBit));
         }
 
-        public bool DosimterPresent()
+        public bool DosimeterPresent()
         {
             // Present is reported when the input reads low.
             return card.getBit(PresentBit);

@@ -46,7 +46,7 @@ namespace GarreZo.Readers
                 a1.Text = my200.A1.ToString("0.000");
                 a2.Text = my200.A2.ToString("0.000");
                 lblADC1.Text = my200.IsButtonPushed() ? "Pushed" : "Not Pushed";
-                lblADC2.Text = my200.IsDosimterPresent() ? "Present" : "Not Present";
+                lblADC2.Text = my200.IsDosimeterPresent() ? "Present" : "Not Present";
                 n1.Text = my200.N1.ToString("0.000");
                 n2.Text = my200.N2.ToString("0.000");
                 n3.Text = my200.N3.ToString("0.000");

@@ -318,7 +318,7 @@ namespace GarreZo.Readers
         /// <summary>
         /// Returns true if a dosimeter is present in the reader.
         /// </summary>
-        public bool IsDosimterPresent()
+        public bool IsDosimeterPresent()
         {
             return card.getBit(PresentBit);
         }

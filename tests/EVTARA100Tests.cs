@@ -24,11 +24,11 @@ namespace GarreZo.Readers.Tests
                 // (2048 - 1229) / 409.5 / Gain 2
                 Board.WaitFor(() => { lock (absorbances) return absorbances.Any(a => System.Math.Abs(a - 1.0) < 1e-9); });
                 Assert.False(reader.ButtonPushed());
-                Assert.False(reader.DosimterPresent());
+                Assert.False(reader.DosimeterPresent());
 
                 Board.Write("board0=PCI-DAS08\nain0=1229\nin0=High\nin1=Low\n");
                 Assert.True(reader.ButtonPushed());
-                Assert.True(reader.DosimterPresent());
+                Assert.True(reader.DosimeterPresent());
 
                 var output = Board.CaptureOutput();
                 reader.SetWavelength2();
