@@ -48,7 +48,7 @@ namespace GarreZo.Readers
 
                 for (var i = 0; i < numSamples; i++)
                 {
-                    setAWL1Bit(false);
+                    setWL1Bit(false);
                     Thread.Sleep(measurementUpdateFrequency);
                     N1 = getAbsorbance(WL1Bit, vZero1);
                     A1 = getAFromN(N1);
@@ -58,7 +58,7 @@ namespace GarreZo.Readers
 
                 for (var i = 0; i < numSamples; i++)
                 {
-                    setAWL1Bit(true);
+                    setWL1Bit(true);
                     Thread.Sleep(measurementUpdateFrequency);
                     N2 = getAbsorbance(WL2Bit, vZero2);
                     A2 = getAFromN(N2);
@@ -96,13 +96,13 @@ namespace GarreZo.Readers
                 NotifyPropertyChanged("N3");
         }
 
-        double getAbsorbance(int command, double vZero)
+        double getAbsorbance(int bit, double vZero)
         {
             int SAMPLE_COUNT = 1000;
             long sum = 0;
 
             // Selects the source line, waits 100 ms to settle, then averages 1000 samples.
-            card.setBit(command);
+            card.setBit(bit);
             Thread.Sleep(100);
 
             for (var i = 0; i < SAMPLE_COUNT; i++)
@@ -131,7 +131,7 @@ namespace GarreZo.Readers
         /// <summary>
         /// Drives the WL1 line to the given level: true is high, false is low.
         /// </summary>
-        void setAWL1Bit(bool state)
+        void setWL1Bit(bool state)
         {
             if (state)
             {
@@ -253,9 +253,9 @@ namespace GarreZo.Readers
         {
             // Zeroes follow the same bit order as updateAllReadings so each reference matches its
             // reading.
-            setAWL1Bit(false);
+            setWL1Bit(false);
             vZero1 = getVSignal();
-            setAWL1Bit(true);
+            setWL1Bit(true);
             vZero2 = getVSignal();
             setWL3Bit(false);
             vZero3 = getVSignal();
@@ -263,9 +263,9 @@ namespace GarreZo.Readers
 
 		public void zeroAll()
 		{
-			setAWL1Bit(false);
+			setWL1Bit(false);
 			vZero1 = getVSignal();
-			setAWL1Bit(true);
+			setWL1Bit(true);
 			vZero2 = getVSignal();
 			setWL3Bit(false);
 			vZero3 = getVSignal();
