@@ -78,13 +78,13 @@ namespace GarreZo.Readers
                     a[2] = a[2] + A3;
                 }
 
-                N1 = n[0] / (double)numSamples;
-                N2 = n[1] / (double)numSamples;
-                N3 = n[2] / (double)numSamples;
+                N1 = n[0] / numSamples;
+                N2 = n[1] / numSamples;
+                N3 = n[2] / numSamples;
 
-                A1 = a[0] / (double)numSamples;
-                A2 = a[1] / (double)numSamples;
-                A3 = a[2] / (double)numSamples;
+                A1 = a[0] / numSamples;
+                A2 = a[1] / numSamples;
+                A3 = a[2] / numSamples;
 
                 // Averages are all stored before any event is raised, so a listener sees a whole
                 // set.
