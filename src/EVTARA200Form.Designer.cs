@@ -36,14 +36,14 @@ namespace GarreZo.Readers
             this.a2 = new System.Windows.Forms.Label();
             this.n2 = new System.Windows.Forms.Label();
             this.n1 = new System.Windows.Forms.Label();
-            this.lblADC2 = new System.Windows.Forms.Label();
-            this.lblADC1 = new System.Windows.Forms.Label();
+            this.lblDosimeter = new System.Windows.Forms.Label();
+            this.lblButton = new System.Windows.Forms.Label();
             this.wl1 = new System.Windows.Forms.Label();
             this.wl2 = new System.Windows.Forms.Label();
             this.wl3 = new System.Windows.Forms.Label();
             this.n3 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnBlink = new System.Windows.Forms.Button();
+            this.btnBeep = new System.Windows.Forms.Button();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.zeroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -90,23 +90,23 @@ namespace GarreZo.Readers
             this.n1.Text = "label1";
             this.n1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblADC2
+            // lblDosimeter
             // 
-            this.lblADC2.AutoSize = true;
-            this.lblADC2.Location = new System.Drawing.Point(205, 145);
-            this.lblADC2.Name = "lblADC2";
-            this.lblADC2.Size = new System.Drawing.Size(35, 13);
-            this.lblADC2.TabIndex = 3;
-            this.lblADC2.Text = "label1";
+            this.lblDosimeter.AutoSize = true;
+            this.lblDosimeter.Location = new System.Drawing.Point(205, 145);
+            this.lblDosimeter.Name = "lblDosimeter";
+            this.lblDosimeter.Size = new System.Drawing.Size(35, 13);
+            this.lblDosimeter.TabIndex = 3;
+            this.lblDosimeter.Text = "label1";
             // 
-            // lblADC1
+            // lblButton
             // 
-            this.lblADC1.AutoSize = true;
-            this.lblADC1.Location = new System.Drawing.Point(205, 127);
-            this.lblADC1.Name = "lblADC1";
-            this.lblADC1.Size = new System.Drawing.Size(35, 13);
-            this.lblADC1.TabIndex = 2;
-            this.lblADC1.Text = "label1";
+            this.lblButton.AutoSize = true;
+            this.lblButton.Location = new System.Drawing.Point(205, 127);
+            this.lblButton.Name = "lblButton";
+            this.lblButton.Size = new System.Drawing.Size(35, 13);
+            this.lblButton.TabIndex = 2;
+            this.lblButton.Text = "label1";
             // 
             // wl1
             // 
@@ -145,25 +145,25 @@ namespace GarreZo.Readers
             this.n3.Text = "label1";
             this.n3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // button1
+            // btnBlink
             // 
-            this.button1.Location = new System.Drawing.Point(88, 116);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 11;
-            this.button1.Text = "Blink LED";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnBlink.Location = new System.Drawing.Point(88, 116);
+            this.btnBlink.Name = "btnBlink";
+            this.btnBlink.Size = new System.Drawing.Size(75, 23);
+            this.btnBlink.TabIndex = 11;
+            this.btnBlink.Text = "Blink LED";
+            this.btnBlink.UseVisualStyleBackColor = true;
+            this.btnBlink.Click += new System.EventHandler(this.btnBlink_Click);
             // 
-            // button2
+            // btnBeep
             // 
-            this.button2.Location = new System.Drawing.Point(88, 161);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 12;
-            this.button2.Text = "Beep";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnBeep.Location = new System.Drawing.Point(88, 161);
+            this.btnBeep.Name = "btnBeep";
+            this.btnBeep.Size = new System.Drawing.Size(75, 23);
+            this.btnBeep.TabIndex = 12;
+            this.btnBeep.Text = "Beep";
+            this.btnBeep.UseVisualStyleBackColor = true;
+            this.btnBeep.Click += new System.EventHandler(this.btnBeep_Click);
             // 
             // menuStrip1
             // 
@@ -196,16 +196,16 @@ namespace GarreZo.Readers
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 196);
             this.Controls.Add(this.menuStrip1);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnBeep);
+            this.Controls.Add(this.btnBlink);
             this.Controls.Add(this.n3);
             this.Controls.Add(this.wl3);
             this.Controls.Add(this.wl2);
             this.Controls.Add(this.wl1);
             this.Controls.Add(this.n2);
             this.Controls.Add(this.n1);
-            this.Controls.Add(this.lblADC2);
-            this.Controls.Add(this.lblADC1);
+            this.Controls.Add(this.lblDosimeter);
+            this.Controls.Add(this.lblButton);
             this.Controls.Add(this.a2);
             this.Controls.Add(this.a1);
             this.MainMenuStrip = this.menuStrip1;
@@ -225,14 +225,14 @@ namespace GarreZo.Readers
         private System.Windows.Forms.Label a2;
         private System.Windows.Forms.Label n2;
         private System.Windows.Forms.Label n1;
-        private System.Windows.Forms.Label lblADC2;
-        private System.Windows.Forms.Label lblADC1;
+        private System.Windows.Forms.Label lblDosimeter;
+        private System.Windows.Forms.Label lblButton;
         private System.Windows.Forms.Label wl1;
         private System.Windows.Forms.Label wl2;
         private System.Windows.Forms.Label wl3;
         private System.Windows.Forms.Label n3;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnBlink;
+        private System.Windows.Forms.Button btnBeep;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem zeroToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;

@@ -45,8 +45,8 @@ namespace GarreZo.Readers
                 // A3 is computed by the reader but has no label on this form.
                 a1.Text = my200.A1.ToString("0.000");
                 a2.Text = my200.A2.ToString("0.000");
-                lblADC1.Text = my200.IsButtonPushed() ? "Pushed" : "Not Pushed";
-                lblADC2.Text = my200.IsDosimeterPresent() ? "Present" : "Not Present";
+                lblButton.Text = my200.IsButtonPushed() ? "Pushed" : "Not Pushed";
+                lblDosimeter.Text = my200.IsDosimeterPresent() ? "Present" : "Not Present";
                 n1.Text = my200.N1.ToString("0.000");
                 n2.Text = my200.N2.ToString("0.000");
                 n3.Text = my200.N3.ToString("0.000");
@@ -69,12 +69,12 @@ namespace GarreZo.Readers
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnBlink_Click(object sender, EventArgs e)
         {
             my200.BlinkLight();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnBeep_Click(object sender, EventArgs e)
         {
             my200.Beep();
         }
