@@ -68,10 +68,10 @@ namespace GarreZo.Readers
 
         public bool getBit(int bit)
         {
-            DigitalLogicState td;
+            DigitalLogicState state;
 
-            pBoard.DBitIn(DigitalPortType.AuxPort, bit, out td);
-            if (td == DigitalLogicState.Low) // -RD is low true
+            pBoard.DBitIn(DigitalPortType.AuxPort, bit, out state);
+            if (state == DigitalLogicState.Low) // -RD is low true
             {
                 return true;
             }
@@ -89,11 +89,11 @@ namespace GarreZo.Readers
         {
             int val;
             // Counts below 3000 are read as true.
-            int TRESH = 3000;
+            int THRESHOLD = 3000;
 
             pBoard.AIn32(channel, Range.Bip5Volts, out val, 0);
 
-            return (val < TRESH);
+            return (val < THRESHOLD);
         }
     }
 }
